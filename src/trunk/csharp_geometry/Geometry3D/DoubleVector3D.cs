@@ -58,7 +58,7 @@ namespace Geometry
 			double lambda = this.Dot(vec);
 			lambda /= vec.Length();
 			vecT.Normalize();
-			vecT.Scale((float)lambda);
+			vecT.Scale(lambda);
 			vecT.Sub(this, vecT);
 			return vecT;
 		}
