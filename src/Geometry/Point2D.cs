@@ -172,7 +172,7 @@ namespace Geometry
                 return 0;
             }
 
-            return 1;
+            return x != ((IntPoint2D)otherP).x ? x.CompareTo(((IntPoint2D)otherP).x) : y.CompareTo(((IntPoint2D)otherP).y);
         }
 
 

@@ -572,7 +572,8 @@ namespace Geometry
                 return 0;
             }
 
-            return 1;
+            return x != ((IntPoint3D)otherP).x ? x.CompareTo(((IntPoint3D)otherP).x)
+                : y != ((IntPoint3D)otherP).y ? y.CompareTo(((IntPoint3D)otherP).y) : z.CompareTo(((IntPoint3D)otherP).z);
         }
 
         /// <summary>

@@ -72,9 +72,9 @@ namespace Geometry
         {
             return new FloatVector3D()
             {
-                x = (float)(mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z + mat[0, 3]),
-                y = (float)(mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z + mat[1, 3]),
-                z = (float)(mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z + mat[2, 3])
+                x = (float)(mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z),
+                y = (float)(mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z),
+                z = (float)(mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z)
             };
         }
 
@@ -82,9 +82,9 @@ namespace Geometry
         {
             return new DoubleVector3D()
             {
-                x = mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z + mat[0, 3],
-                y = mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z + mat[1, 3],
-                z = mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z + mat[2, 3]
+                x = mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z,
+                y = mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z,
+                z = mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z
             };
         }
 

@@ -82,7 +82,7 @@ namespace Geometry
             {
                 return  0.0;
             }
-            return Math.Acos(vDot);
+            return Math.Acos(Math.Max(vDot, -1.0));
         }
 
         public void Add(DoubleVector2D t)

@@ -32,7 +32,9 @@ namespace Geometry.Tests
             Assert.Equal(new IntPoint2D(2, 0), new IntPoint2D(new DoublePoint2D(1.5, 0.4)));
             Assert.Equal(5, new IntPoint2D(1, 1).Distance(new IntPoint2D(4, 5)));
             Assert.Equal(0, new IntPoint2D(1, 2).CompareTo(new IntPoint2D(1, 2)));
-            Assert.Equal(1, new IntPoint2D(1, 2).CompareTo(new IntPoint2D(1, 3)));
+            Assert.Equal(-1, new IntPoint2D(1, 2).CompareTo(new IntPoint2D(1, 3)));
+            Assert.Equal(1, new IntPoint2D(1, 3).CompareTo(new IntPoint2D(1, 2)));
+            Assert.Equal(-1, new IntPoint2D(0, 9).CompareTo(new IntPoint2D(1, 2)));
             Assert.Equal("12 7", new IntPoint2D(12, 7).ToString());
 
             HashSet<IntPoint2D> set = new HashSet<IntPoint2D>(new IntPoint2DSameCoordinates())

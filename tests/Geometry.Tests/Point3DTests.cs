@@ -79,6 +79,8 @@ namespace Geometry.Tests
 
             Assert.Equal(0, new IntPoint3D(1, 2, 3).CompareTo(new IntPoint3D(1, 2, 3)));
             Assert.Equal(1, new IntPoint3D(1, 2, 3).CompareTo(new IntPoint3D(0, 2, 3)));
+            Assert.Equal(-1, new IntPoint3D(0, 2, 3).CompareTo(new IntPoint3D(1, 2, 3)));
+            Assert.Equal(-1, new IntPoint3D(1, 2, 3).CompareTo(new IntPoint3D(1, 2, 4)));
 
             HashSet<IntPoint3D> set = new HashSet<IntPoint3D>(new IntPoint3DSameCoordinates());
             set.Add(new IntPoint3D(1, 2, 3));

@@ -18,11 +18,11 @@ namespace Geometry.Tests
             FloatPoint3D fp = t.transform(new FloatPoint3D(1, 0, 0));
             Assert.Equal(0, new FloatPoint3D(1, 3, 3).Distance(fp), 6);
 
-            // As written, the vector overloads add the translation too.
+            // Vectors are directions: they rotate but are not translated.
             DoubleVector3D v = t.transform(new DoubleVector3D(0, 1, 0));
-            Assert.Equal(0, (v - new DoubleVector3D(0, 2, 3)).Length(), 12);
+            Assert.Equal(0, (v - new DoubleVector3D(-1, 0, 0)).Length(), 12);
             FloatVector3D fv = t.transform(new FloatVector3D(0f, 1f, 0f));
-            Assert.Equal(0, (fv - new FloatVector3D(0f, 2f, 3f)).Length(), 6);
+            Assert.Equal(0, (fv - new FloatVector3D(-1f, 0f, 0f)).Length(), 6);
 
             Matrix3d scale = new Matrix3d();
             scale.set(0, 0, 2);

@@ -127,11 +127,16 @@ namespace Geometry.Tests
         }
 
         [Fact]
-        public void DoubleVector2DAngleOfParallelIsZeroNotNaN()
+        public void AngleOfParallelAndAntiParallelIsZeroOrPiNotNaN()
         {
-            // The cosine rounds to 1.0000000000000002 here: Math.Acos alone would give NaN.
+            // The cosines round just beyond 1 or -1 here: Math.Acos alone would give NaN.
             DoubleVector2D a = new DoubleVector2D(6.0 / 7, 4);
             Assert.Equal(0, a.Angle(new DoubleVector2D(12.0 / 7, 8)));
+            Assert.Equal(Math.PI, new DoubleVector2D(1, 5).Angle(new DoubleVector2D(-1, -5)));
+
+            FloatVector3D f = new FloatVector3D(1f, 1f, 1f);
+            Assert.Equal(0, f.Angle(f));
+            Assert.Equal(Math.PI, f.Angle(new FloatVector3D(-2f, -2f, -2f)));
         }
     }
 }

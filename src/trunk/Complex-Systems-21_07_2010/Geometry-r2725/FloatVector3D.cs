@@ -25,7 +25,7 @@ namespace Geometry
     		public void Negate(){ x = -x; y = -y; z = -z; }
     		public void Normalize(){ double invLen = Length(); if(invLen>0) Scale((float)(1.0/invLen)); }
 		public FloatVector3D Normalized(){ FloatVector3D result = this; result.Normalize(); return result; }
-    		public double Angle(FloatVector3D vOther){ return Math.Acos(Dot(vOther)/(Length()*vOther.Length())); }
+    		public double Angle(FloatVector3D vOther){ return Math.Acos(Math.Clamp(Dot(vOther)/(Length()*vOther.Length()), -1.0, 1.0)); }
 
 		public FloatVector3D Cross(FloatVector3D vOther)
 		{
