@@ -26,7 +26,7 @@ namespace Geometry
     		public double Angle(DoubleVector3D vOther)
     		{
     			double dot = Dot(vOther)/(Length()*vOther.Length());
-    			if(Math.Abs(dot+1.0)<0.0001) return 3.14159265358979323846; //PI
+    			if(Math.Abs(dot+1.0)<0.0001) return Math.PI;
     			if(Math.Abs(dot-1.0)<0.0001) return 0.0;
     			return Math.Acos(dot);
     		}
