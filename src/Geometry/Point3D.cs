@@ -478,9 +478,9 @@ namespace Geometry
 
         public IntPoint3D(float xs, float ys, float zs)
         {
-            x = (int)Math.Round((double)(xs));
-            y = (int)Math.Round((double)(ys));
-            z = (int)Math.Round((double)(zs));
+            x = (int)Math.Round(xs);
+            y = (int)Math.Round(ys);
+            z = (int)Math.Round(zs);
         }
 
         /// <summary>
@@ -511,9 +511,9 @@ namespace Geometry
         /// <param name="p">FloatPoint3D to cast</param>
         public IntPoint3D(FloatPoint3D p)
         {
-            x = (int)Math.Round((double)p.x);
-            y = (int)Math.Round((double)p.y);
-            z = (int)Math.Round((double)p.z);
+            x = (int)Math.Round(p.x);
+            y = (int)Math.Round(p.y);
+            z = (int)Math.Round(p.z);
         }
 
         /// <summary>
