@@ -30,27 +30,23 @@ namespace Geometry
         public DoublePoint3D convertPointToCooSys(DoublePoint3D pMM)
         {
             DoubleVector3D pOStMM = pMM - origin;
-            DoublePoint3D tMM = new DoublePoint3D(pOStMM * ex, pOStMM * ey, pOStMM * ez);
-            return tMM;
+            return new DoublePoint3D(pOStMM * ex, pOStMM * ey, pOStMM * ez);
         }
 
         public DoublePoint3D convertCooSysPointTo3D(DoublePoint3D tMM)
         {
-            DoublePoint3D tMM_In3D = tMM.x * ex + tMM.y * ey + tMM.z * ez + origin;
-            return tMM_In3D;
+            return tMM.x * ex + tMM.y * ey + tMM.z * ez + origin;
         }
 
         public DoublePoint3D convertPlanePointTo3D(DoublePoint2D tMM)
         {
-            DoublePoint3D tMM_In3D = tMM.x * ex + tMM.y * ey + origin;
-            return tMM_In3D;
+            return tMM.x * ex + tMM.y * ey + origin;
         }
 
         public DoublePoint2D projectPointToPlane(DoublePoint3D pMM)
         {
             DoubleVector3D pOStMM = pMM - origin;
-            DoublePoint2D tMM = new DoublePoint2D(pOStMM * ex, pOStMM * ey);
-            return tMM;
+            return new DoublePoint2D(pOStMM * ex, pOStMM * ey);
         }
 
         /// <summary>

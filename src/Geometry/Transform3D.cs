@@ -46,15 +46,11 @@ namespace Geometry
         /// <returns>Transformed point</returns>
         public DoublePoint3D transform(DoublePoint3D p)
         {
-            double xx = p.x;
-            double yy = p.y;
-            double zz = p.z;
-
             return new DoublePoint3D()
             {
-                x = mat[0, 0] * xx + mat[0, 1] * yy + mat[0, 2] * zz + mat[0, 3],
-                y = mat[1, 0] * xx + mat[1, 1] * yy + mat[1, 2] * zz + mat[1, 3],
-                z = mat[2, 0] * xx + mat[2, 1] * yy + mat[2, 2] * zz + mat[2, 3]
+                x = mat[0, 0] * p.x + mat[0, 1] * p.y + mat[0, 2] * p.z + mat[0, 3],
+                y = mat[1, 0] * p.x + mat[1, 1] * p.y + mat[1, 2] * p.z + mat[1, 3],
+                z = mat[2, 0] * p.x + mat[2, 1] * p.y + mat[2, 2] * p.z + mat[2, 3]
             };
         }
 

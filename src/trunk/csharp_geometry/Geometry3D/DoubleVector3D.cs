@@ -32,7 +32,6 @@ namespace Geometry
     		}
 		public static DoubleVector3D GetNormalVector(DoubleVector3D inVec)
 		{
-			inVec = new DoubleVector3D(inVec);
 			inVec.Normalize();
 			DoubleVector3D normalOne;
 			if((Math.Abs(inVec.x) <= Math.Abs(inVec.y)) 
