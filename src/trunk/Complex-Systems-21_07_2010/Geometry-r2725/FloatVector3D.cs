@@ -23,7 +23,7 @@ namespace Geometry
     		public double Length(){ return Math.Sqrt(x*x+y*y+z*z); }
     		public double LengthSquared() {return (x*x+y*y+z*z); }
     		public void Negate(){ x = -x; y = -y; z = -z; }
-    		public void Normalize(){ double invLen = Length(); if(invLen>0) Scale((float)(1.0/invLen)); }
+    		public void Normalize(){ double length = Length(); if(length>0) Scale((float)(1.0/length)); }
 		public FloatVector3D Normalized(){ FloatVector3D result = this; result.Normalize(); return result; }
     		public double Angle(FloatVector3D vOther){ return Math.Acos(Math.Clamp(Dot(vOther)/(Length()*vOther.Length()), -1.0, 1.0)); }
 

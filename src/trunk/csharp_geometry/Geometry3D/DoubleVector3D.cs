@@ -21,7 +21,7 @@ namespace Geometry
     		public double Length(){ return Math.Sqrt(x*x+y*y+z*z); }
     		public double LengthSquared() {return (x*x+y*y+z*z); }
     		public void Negate(){ x = -x; y = -y; z = -z; }
-    		public void Normalize(){ double invLen = Length(); if(invLen!=0) Scale(1.0/invLen); }
+    		public void Normalize(){ double length = Length(); if(length!=0) Scale(1.0/length); }
 		public DoubleVector3D Normalized(){ DoubleVector3D result = this; result.Normalize(); return result; }
     		public double Angle(DoubleVector3D vOther)
     		{
