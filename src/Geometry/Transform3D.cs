@@ -64,23 +64,23 @@ namespace Geometry
             };
         }
 
-        public FloatVector3D transform(FloatVector3D inPoint)
+        public FloatVector3D transform(FloatVector3D inVector)
         {
             return new FloatVector3D()
             {
-                x = (float)(mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z),
-                y = (float)(mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z),
-                z = (float)(mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z)
+                x = (float)(mat[0, 0] * inVector.x + mat[0, 1] * inVector.y + mat[0, 2] * inVector.z),
+                y = (float)(mat[1, 0] * inVector.x + mat[1, 1] * inVector.y + mat[1, 2] * inVector.z),
+                z = (float)(mat[2, 0] * inVector.x + mat[2, 1] * inVector.y + mat[2, 2] * inVector.z)
             };
         }
 
-        public DoubleVector3D transform(DoubleVector3D inPoint)
+        public DoubleVector3D transform(DoubleVector3D inVector)
         {
             return new DoubleVector3D()
             {
-                x = mat[0, 0] * inPoint.x + mat[0, 1] * inPoint.y + mat[0, 2] * inPoint.z,
-                y = mat[1, 0] * inPoint.x + mat[1, 1] * inPoint.y + mat[1, 2] * inPoint.z,
-                z = mat[2, 0] * inPoint.x + mat[2, 1] * inPoint.y + mat[2, 2] * inPoint.z
+                x = mat[0, 0] * inVector.x + mat[0, 1] * inVector.y + mat[0, 2] * inVector.z,
+                y = mat[1, 0] * inVector.x + mat[1, 1] * inVector.y + mat[1, 2] * inVector.z,
+                z = mat[2, 0] * inVector.x + mat[2, 1] * inVector.y + mat[2, 2] * inVector.z
             };
         }
 
