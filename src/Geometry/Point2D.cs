@@ -64,11 +64,11 @@ namespace Geometry
 
         /// <summary>
         /// Operator Subtraction: This is the subtraction ( - ) operator that takes
-        /// one DoublePointn objects and subtacts the other.  The return value is a DoublePointn object.
+        /// one DoublePoint2D objects and subtacts the other.  The return value is a DoublePoint2D object.
         /// </summary>
         /// <param name="p1">DoublePoint to be subtracted from.</param>
         /// <param name="p2">DoublePoint to subtract.</param>
-        /// <returns>DoublePointn object containing difference of vectors.</returns>
+        /// <returns>DoublePoint2D object containing difference of vectors.</returns>
         public static DoublePoint2D operator -(DoublePoint2D p1, DoublePoint2D p2)
         {
             return new DoublePoint2D(p1.x - p2.x, p1.y - p2.y);
@@ -80,9 +80,9 @@ namespace Geometry
         } // end op_Subtraction
 
         /// <summary>
-        /// DoublePointn = DoublePointn * double
+        /// DoublePoint2D = DoublePoint2D * double
         /// 
-        /// Returns the multiplication of a DoublePointn and a double scalar
+        /// Returns the multiplication of a DoublePoint2D and a double scalar
         /// </summary>
         /// <param name="p">Base tuple</param>
         /// <param name="f">Scalar to scale the tuple by</param>
