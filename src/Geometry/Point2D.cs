@@ -167,12 +167,14 @@ namespace Geometry
         /// <param name="otherP">Object to compare to</param>
         public int CompareTo(object otherP)
         {
-            if (x == ((IntPoint2D)otherP).x && y == ((IntPoint2D)otherP).y)
+            IntPoint2D other = (IntPoint2D)otherP;
+
+            if (x == other.x && y == other.y)
             {
                 return 0;
             }
 
-            return x != ((IntPoint2D)otherP).x ? x.CompareTo(((IntPoint2D)otherP).x) : y.CompareTo(((IntPoint2D)otherP).y);
+            return x != other.x ? x.CompareTo(other.x) : y.CompareTo(other.y);
         }
 
 

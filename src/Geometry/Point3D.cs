@@ -567,13 +567,15 @@ namespace Geometry
         /// <param name="otherP">Object to compare to</param>
         public int CompareTo(object otherP)
         {
-            if (x == ((IntPoint3D)otherP).x && y == ((IntPoint3D)otherP).y && z == ((IntPoint3D)otherP).z)
+            IntPoint3D other = (IntPoint3D)otherP;
+
+            if (x == other.x && y == other.y && z == other.z)
             {
                 return 0;
             }
 
-            return x != ((IntPoint3D)otherP).x ? x.CompareTo(((IntPoint3D)otherP).x)
-                : y != ((IntPoint3D)otherP).y ? y.CompareTo(((IntPoint3D)otherP).y) : z.CompareTo(((IntPoint3D)otherP).z);
+            return x != other.x ? x.CompareTo(other.x)
+                : y != other.y ? y.CompareTo(other.y) : z.CompareTo(other.z);
         }
 
         /// <summary>
